@@ -1,0 +1,7 @@
+namespace IxdeTec.API.AI.Models
+{
+    public class ChatResponse
+    {
+        public string Message { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxdeTec.API.AI.Models
+{
+    public class ImageRequest
+    {
+        public string Prompt { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxdeTec.API.AI.Models
+{
+    public class SummaryRequest
+    {
+        public string Text { get; set; }
+    }
+}
