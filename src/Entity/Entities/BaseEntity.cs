@@ -1,0 +1,7 @@
+namespace IxdeTec.Entity.Entities
+{
+    public class BaseEntity
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxdeTec.Entity.Entities
+{
+    public class Project : BaseEntity
+    {
+        public string Title { get; set; }
+    }
+}

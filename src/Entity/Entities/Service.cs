@@ -1,0 +1,7 @@
+namespace IxdeTec.Entity.Entities
+{
+    public class Service : BaseEntity
+    {
+        public string Title { get; set; }
+    }
+}

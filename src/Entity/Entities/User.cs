@@ -1,0 +1,7 @@
+namespace IxdeTec.Entity.Entities
+{
+    public class User : BaseEntity
+    {
+        public string Name { get; set; }
+    }
+}
