@@ -15,9 +15,7 @@ builder.Services.AddAutoMapper(typeof(MappingProfile));
 var app = builder.Build();
 
 using (var scope = app.Services.CreateScope())
-{
     scope.ServiceProvider.GetRequiredService<AppDbContext>().Database.EnsureCreated();
-}
 
 app.MapControllers();
 app.Run();

@@ -24,17 +24,15 @@ namespace IxdeTec.API.Business
             await _context.SaveChangesAsync();
         }
 
-        public Task<bool> UpdateAsync(T entity) => SaveAsync(entity, EntityState.Modified);
-
-        public Task<bool> DeleteAsync(T entity) => SaveAsync(entity, EntityState.Deleted);
-
-        private async Task<bool> SaveAsync(T entity, EntityState state)
+        public async Task<bool> UpdateAsync(T entity)
         {
             if (!await _context.Set<T>().AnyAsync(e => e.Id == entity.Id))
                 return false;
-            _context.Entry(entity).State = state;
+            _context.Update(entity);
             await _context.SaveChangesAsync();
             return true;
         }
+
+        public async Task<bool> DeleteAsync(T entity) => await _context.Set<T>().Where(e => e.Id == entity.Id).ExecuteDeleteAsync() > 0;
     }
 }

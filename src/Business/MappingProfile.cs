@@ -7,14 +7,14 @@ namespace IxdeTec.API.Business
     {
         public MappingProfile()
         {
-            foreach (var type in typeof(MappingProfile).Assembly.GetTypes())
+            foreach (var type in GetType().Assembly.GetTypes())
             {
                 if (type.BaseType is not { IsGenericType: true } baseType || baseType.GetGenericTypeDefinition() != typeof(BaseController<,,,,>))
                     continue;
                 var arguments = baseType.GetGenericArguments();
                 CreateMap(arguments[0], arguments[1]);
-                for (var i = 2; i < arguments.Length; i++)
-                    CreateMap(arguments[i], arguments[0]);
+                foreach (var source in arguments[2..])
+                    CreateMap(source, arguments[0]);
             }
         }
     }

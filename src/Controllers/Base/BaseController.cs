@@ -22,12 +22,8 @@ namespace IxdeTec.API.Controllers.Base
         [HttpGet]
         public async Task<IActionResult> GetAll()
         {
-            var dtos = _cacheService.Get<List<TDto>>(_cacheKey);
-            if (dtos == null)
-            {
-                dtos = _mapper.Map<List<TDto>>(await _manager.GetAllAsync());
-                _cacheService.Set(_cacheKey, dtos);
-            }
+            var dtos = _cacheService.Get<List<TDto>>(_cacheKey) ?? _mapper.Map<List<TDto>>(await _manager.GetAllAsync());
+            _cacheService.Set(_cacheKey, dtos);
             return Ok(dtos);
         }
 
