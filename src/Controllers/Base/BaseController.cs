@@ -22,8 +22,9 @@ namespace IxdeTec.API.Controllers.Base
         [HttpGet]
         public async Task<IActionResult> GetAll()
         {
-            var dtos = _cacheService.Get<List<TDto>>(_cacheKey) ?? _mapper.Map<List<TDto>>(await _manager.GetAllAsync());
-            _cacheService.Set(_cacheKey, dtos);
+            var dtos = _cacheService.Get<List<TDto>>(_cacheKey);
+            if (dtos == null)
+                _cacheService.Set(_cacheKey, dtos = _mapper.Map<List<TDto>>(await _manager.GetAllAsync()));
             return Ok(dtos);
         }
 
