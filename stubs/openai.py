@@ -12,8 +12,7 @@ class Handler(BaseHTTPRequestHandler):
             text = body["messages"][-1]["content"].split("\n\n", 1)[-1]
             self.reply(200, {"choices": [{"message": {"content": re.split(r"(?<=[.!?])\s", text, 1)[0]}}]})
         elif self.path.endswith("speech"):
-            mp3 = subprocess.run("espeak-ng --stdout | lame --quiet - -", shell=True, input=body["input"].encode(), capture_output=True).stdout
-            self.reply(200, mp3, "audio/mpeg")
+            self.reply(200, subprocess.run("espeak-ng --stdout | lame --quiet - -", shell=True, input=body["input"].encode(), capture_output=True).stdout, "audio/mpeg")
         elif self.path.endswith("generations"):
             self.reply(200, {"data": [{"revised_prompt": body["prompt"], "url": "data:image/png;base64,iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAAAAAA6fptVAAAACklEQVR4nGP4DwABAQEAsTj2FAAAAABJRU5ErkJggg=="}]})
 

@@ -1,6 +1,5 @@
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
-using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
 
@@ -35,11 +34,12 @@ public class ApiTests(WebApplicationFactory<Program> factory) : IClassFixture<We
     [Fact]
     public async Task Summarize()
     {
-        var body = new { text = "One. Two." };
+        var body = new { text = "One. Two.", prompt = "a" };
         var summary = await _client.PostAsJsonAsync("api/OpenAI/summarize", body);
         Assert.Equal("{\"summary\":\"One.\"}", await summary.Content.ReadAsStringAsync());
         var wrongKey = factory.WithWebHostBuilder(builder => builder.UseSetting("OpenAI:ApiKey", "wrong")).CreateClient();
-        Assert.Equal(400, (int)(await wrongKey.PostAsJsonAsync("api/OpenAI/summarize", body)).StatusCode);
+        foreach (var endpoint in new[] { "summarize", "generate-image" })
+            Assert.Equal(400, (int)(await wrongKey.PostAsJsonAsync("api/OpenAI/" + endpoint, body)).StatusCode);
     }
 
     [Fact]

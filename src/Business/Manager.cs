@@ -16,7 +16,7 @@ namespace IxdeTec.API.Business
 
         public Task<List<T>> GetAllAsync() => _context.Set<T>().ToListAsync();
 
-        public async Task<T?> GetByIdAsync(int id) => await _context.Set<T>().FindAsync(id);
+        public async Task<T?> GetByIdAsync(int id) => await _context.FindAsync<T>(id);
 
         public async Task AddAsync(T entity)
         {

@@ -19,7 +19,7 @@ namespace IxdeTec.API.Controllers
         [HttpPost("generate-image")]
         public async Task<IActionResult> GenerateImage([FromBody] ImageRequest request)
         {
-            var client = new RestClient(_configuration["OpenAI:BaseUrl"]);
+            using var client = new RestClient(_configuration["OpenAI:BaseUrl"]);
             var restRequest = new RestRequest("images/generations", Method.Post);
 
             restRequest.AddHeader("Authorization", "Bearer " + _configuration["OpenAI:ApiKey"]);
@@ -36,13 +36,13 @@ namespace IxdeTec.API.Controllers
             restRequest.AddStringBody(JsonConvert.SerializeObject(body), ContentType.Json);
             var response = await client.ExecuteAsync(restRequest);
 
-            return Content(response.Content, "application/json");
+            return response.IsSuccessful ? Content(response.Content, "application/json") : BadRequest(response.Content);
         }
 
         [HttpPost("text-to-speech")]
         public async Task<IActionResult> TextToSpeech([FromBody] SpeechRequest request)
         {
-            var client = new RestClient(_configuration["OpenAI:BaseUrl"]);
+            using var client = new RestClient(_configuration["OpenAI:BaseUrl"]);
             var restRequest = new RestRequest("audio/speech", Method.Post);
 
             restRequest.AddHeader("Authorization", "Bearer " + _configuration["OpenAI:ApiKey"]);
@@ -70,7 +70,7 @@ namespace IxdeTec.API.Controllers
         [HttpPost("summarize")]
         public async Task<IActionResult> Summarize([FromBody] SummaryRequest request)
         {
-            var client = new RestClient(_configuration["OpenAI:BaseUrl"]);
+            using var client = new RestClient(_configuration["OpenAI:BaseUrl"]);
             var restRequest = new RestRequest("chat/completions", Method.Post);
 
             restRequest.AddHeader("Authorization", "Bearer " + _configuration["OpenAI:ApiKey"]);
