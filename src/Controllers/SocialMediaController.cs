@@ -11,7 +11,7 @@ namespace IxdeTec.API.Controllers
     [ApiController]
     public class SocialMediaController : BaseController<SocialMedia, SocialMediaDto, SocialMediaCreateDto, SocialMediaUpdateDto, SocialMediaDeleteDto>
     {
-        public SocialMediaController(IManager<SocialMedia> manager, IMapper mapper, ICacheService cacheSocialMedia) : base(manager, mapper, cacheSocialMedia)
+        public SocialMediaController(IManager<SocialMedia> manager, IMapper mapper, ICacheService cacheService) : base(manager, mapper, cacheService)
         {
         }
     }

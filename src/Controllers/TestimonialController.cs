@@ -11,7 +11,7 @@ namespace IxdeTec.API.Controllers
     [ApiController]
     public class TestimonialController : BaseController<Testimonial, TestimonialDto, TestimonialCreateDto, TestimonialUpdateDto, TestimonialDeleteDto>
     {
-        public TestimonialController(IManager<Testimonial> manager, IMapper mapper, ICacheService cacheTestimonial) : base(manager, mapper, cacheTestimonial)
+        public TestimonialController(IManager<Testimonial> manager, IMapper mapper, ICacheService cacheService) : base(manager, mapper, cacheService)
         {
         }
     }

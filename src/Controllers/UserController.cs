@@ -11,7 +11,7 @@ namespace IxdeTec.API.Controllers
     [ApiController]
     public class UserController : BaseController<User, UserDto, UserCreateDto, UserUpdateDto, UserDeleteDto>
     {
-        public UserController(IManager<User> manager, IMapper mapper, ICacheService cacheUser) : base(manager, mapper, cacheUser)
+        public UserController(IManager<User> manager, IMapper mapper, ICacheService cacheService) : base(manager, mapper, cacheService)
         {
         }
     }
